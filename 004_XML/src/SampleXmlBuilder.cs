@@ -30,6 +30,7 @@ namespace XML
             field.AppendChild(rootText);
             root.AppendChild(field);
 
+            System.Console.WriteLine(doc.OuterXml);
         }
     }
 }

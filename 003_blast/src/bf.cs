@@ -7,7 +7,7 @@ namespace blast
         private int lifespan;   //value indicating the lifespan
         private bool deviceStatus;  //false indicates that the device is off, otherwise it's on. 
 
-        public IlluminationDevice(int val1) { lifespan = val1; }
+        public IlluminationDevice(int lifespan) { this.lifespan = lifespan; }
         public bool Illuminate()
         {
             // Zero or negative life counts as dead. A lifespan of 5 gives five successful lights,
